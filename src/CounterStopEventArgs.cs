@@ -1,0 +1,10 @@
+using System;
+using System.Timers;
+
+namespace Velnelia
+{
+	/// <summary>
+	/// Carries no data; the sender identifies which counter stopped.
+	/// </summary>
+	public class CounterStopEventArgs : EventArgs { }
+}
