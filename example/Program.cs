@@ -1,5 +1,4 @@
 using System;
-using Velnelia;
 
 namespace Velnelia.Example
 {
