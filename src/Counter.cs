@@ -34,7 +34,7 @@ namespace Velnelia
 				count = value;
 
 				// Restarts the interval so the new count gets a full wait before the next step.
-				this.TempClear();
+				this.ClearElapsedUpdates();
 			}
 		}
 
@@ -125,13 +125,13 @@ namespace Velnelia
 
 		protected virtual void DoUpdate()
 		{
-			++temp;
+			++elapsedUpdates;
 
-			// Example: with interval 3, the third Update call increments and resets temp.
-			if (interval <= temp)
+			// Example: with interval 3, the third Update call increments and resets elapsedUpdates.
+			if (interval <= elapsedUpdates)
 			{
 				this.Increment();
-				this.TempClear();
+				this.ClearElapsedUpdates();
 			}
 		}
 
@@ -152,11 +152,11 @@ namespace Velnelia
                 ++count;
 		}
 
-        int temp = 0;
+        int elapsedUpdates = 0;
 
-        private void TempClear()
+        private void ClearElapsedUpdates()
         {
-            temp = 0;
+            elapsedUpdates = 0;
         }
 
 		public void ReStart()
